@@ -16,6 +16,7 @@ namespace Login_HWID
     public class Login : Form
     {
         public static int x, y;
+        public static string ApiUrl = Environment.GetEnvironmentVariable("LICENSING_API") ?? "https://licensing.example/API/execute.php";
         private Guna2Button LoginBTN;
         private Guna2Elipse guna2Elipse1;
         private Guna2TextBox Password;
@@ -45,8 +46,8 @@ namespace Login_HWID
                 {
                     Username.Text = Username.Text;
                     System.Net.WebClient client = new System.Net.WebClient();
-                    string premiumdurumu = client.DownloadString("https://licensing.example/API/execute.php?action=isPremium&userName=" + Uri.EscapeDataString(Username.Text));
-                    string whitelist = client.DownloadString("https://licensing.example/API/execute.php?action=whitelist&userName=" + Uri.EscapeDataString(Username.Text));
+                    string premiumdurumu = client.DownloadString(ApiUrl + "?action=isPremium&userName=" + Uri.EscapeDataString(Username.Text));
+                    string whitelist = client.DownloadString(ApiUrl + "?action=whitelist&userName=" + Uri.EscapeDataString(Username.Text));
 
                     if (premiumdurumu == "PREMIUM")
                     {
@@ -112,9 +113,9 @@ namespace Login_HWID
         {
             try
             {
-                string g = "https://licensing.example/API/execute.php?action=sendhwid&userName=" + Uri.EscapeDataString(Username.Text) + "&registerKey=" + Uri.EscapeDataString(para3());
+                string g = ApiUrl + "?action=sendhwid&userName=" + Uri.EscapeDataString(Username.Text) + "&registerKey=" + Uri.EscapeDataString(para3());
                 System.Net.WebClient client = new System.Net.WebClient();
-                string hwid = client.DownloadString("https://licensing.example/API/execute.php?action=hwid&userName=" + Uri.EscapeDataString(Username.Text));
+                string hwid = client.DownloadString(ApiUrl + "?action=hwid&userName=" + Uri.EscapeDataString(Username.Text));
 
                 if (hwid == "RESET")
                 {
@@ -136,7 +137,7 @@ namespace Login_HWID
             try
             {
                 System.Net.WebClient client = new System.Net.WebClient();
-                string hwid = client.DownloadString("https://licensing.example/API/execute.php?action=hwid&userName=" + Uri.EscapeDataString(Username.Text));
+                string hwid = client.DownloadString(ApiUrl + "?action=hwid&userName=" + Uri.EscapeDataString(Username.Text));
 
                 if (hwid == a)
                 {
@@ -159,8 +160,8 @@ namespace Login_HWID
             try
             {
                 string IP = new WebClient().DownloadString("http://ipinfo.io/ip");
-                string ESKIIP = new WebClient().DownloadString("https://licensing.example/API/execute.php?action=GETIP&userName=" + Uri.EscapeDataString(Username.Text));
-                string Ip = new WebClient().DownloadString("https://licensing.example/API/execute.php?action=IP&userName=" + Uri.EscapeDataString(Username.Text) + "&IP=" + Uri.EscapeDataString(IP));
+                string ESKIIP = new WebClient().DownloadString(ApiUrl + "?action=GETIP&userName=" + Uri.EscapeDataString(Username.Text));
+                string Ip = new WebClient().DownloadString(ApiUrl + "?action=IP&userName=" + Uri.EscapeDataString(Username.Text) + "&IP=" + Uri.EscapeDataString(IP));
             }
             catch (Exception)
             {
@@ -175,7 +176,7 @@ namespace Login_HWID
 
 
             WebClient webClient = new WebClient();
-            string webURI = "https://licensing.example/API/execute.php";
+            string webURI = ApiUrl;
             string parameters = "?action=" + action;
             string connectionArgument = "&" + args;
             string query = webURI + parameters + connectionArgument;
@@ -256,10 +257,10 @@ namespace Login_HWID
         private void AllowAccess()
         {
             System.Net.WebClient istek = new System.Net.WebClient();
-            string wl = istek.DownloadString("https://licensing.example/API/execute.php?action=whitelist&userName=" + Uri.EscapeDataString(Username.Text));
-            string bitistarihi = istek.DownloadString("https://licensing.example/API/execute.php?action=bitist&userName=" + Uri.EscapeDataString(Username.Text));
-            string IPAdresi = istek.DownloadString("https://licensing.example/API/execute.php?action=GETIP&userName=" + Uri.EscapeDataString(Username.Text));
-            string sociallink = istek.DownloadString("https://licensing.example/API/execute.php?action=user&userName=" + Uri.EscapeDataString(Username.Text));
+            string wl = istek.DownloadString(ApiUrl + "?action=whitelist&userName=" + Uri.EscapeDataString(Username.Text));
+            string bitistarihi = istek.DownloadString(ApiUrl + "?action=bitist&userName=" + Uri.EscapeDataString(Username.Text));
+            string IPAdresi = istek.DownloadString(ApiUrl + "?action=GETIP&userName=" + Uri.EscapeDataString(Username.Text));
+            string sociallink = istek.DownloadString(ApiUrl + "?action=user&userName=" + Uri.EscapeDataString(Username.Text));
             Main form = new Main();
             form.Show();
             form.label7.Text = wl;
@@ -478,6 +479,7 @@ namespace Login_HWID
             Username.Size = new Size(294, 37);
             Username.TabIndex = 2;
             Username.TextAlign = HorizontalAlignment.Center;
+            Username.KeyDown += textBoxUsername_KeyDown;
             // 
             // Password
             // 
@@ -505,6 +507,7 @@ namespace Login_HWID
             Password.Size = new Size(294, 37);
             Password.TabIndex = 4;
             Password.TextAlign = HorizontalAlignment.Center;
+            Password.KeyDown += textBoxPassword_KeyDown;
             // 
             // linkLabel1
             // 
