@@ -99,7 +99,8 @@ public class LoginTests : IClassFixture<StandIn>
         using (var login = Shown())
         {
             login.Username.Text = "ali";
-            Assert.Equal(new[] { "Oops..", "Lütfen Boş Bırakmayın!" }, Box(() => Raise(login.Username, "OnKeyDown", new KeyEventArgs(Keys.Return))));
+            foreach (var field in new[] { login.Username, Field<TextBox>(login, "Password") })
+                Assert.Equal(new[] { "Oops..", "Lütfen Boş Bırakmayın!" }, Box(() => Raise(field, "OnKeyDown", new KeyEventArgs(Keys.Return))));
         }
     }
 
