@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -11,7 +10,6 @@ namespace Login_HWID
         public Label label11;
         public Label label12;
         public Label label24;
-        private System.ComponentModel.IContainer components = null;
         public Main()
         {
             InitializeComponent();
@@ -20,15 +18,6 @@ namespace Login_HWID
         private void Main_FormClosed(object sender, FormClosedEventArgs e)
         {
             Application.Exit();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         #region Windows Form Designer generated code
