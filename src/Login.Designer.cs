@@ -96,11 +96,10 @@ namespace Login_HWID
 
             return hwid;
         }
-        public static string StringToHex(string hexstring)
+        public static string StringToHex(string input)
         {
             var sb = new StringBuilder();
 
-            string input = hexstring;
             foreach (char t in input)
             {
                 sb.Append(Convert.ToInt32(t).ToString("x")); //simple integer to hex
@@ -160,8 +159,8 @@ namespace Login_HWID
             try
             {
                 string IP = new WebClient().DownloadString("http://ipinfo.io/ip");
-                string ESKIIP = new WebClient().DownloadString(ApiUrl + "?action=GETIP&userName=" + Uri.EscapeDataString(Username.Text));
-                string Ip = new WebClient().DownloadString(ApiUrl + "?action=IP&userName=" + Uri.EscapeDataString(Username.Text) + "&IP=" + Uri.EscapeDataString(IP));
+                new WebClient().DownloadString(ApiUrl + "?action=GETIP&userName=" + Uri.EscapeDataString(Username.Text));
+                new WebClient().DownloadString(ApiUrl + "?action=IP&userName=" + Uri.EscapeDataString(Username.Text) + "&IP=" + Uri.EscapeDataString(IP));
             }
             catch (Exception)
             {
@@ -226,9 +225,7 @@ namespace Login_HWID
                 {
                     if (errors_list.ContainsKey(solved_errors[1]))
                     {
-                        string value;
-                        value = solved_errors[1];
-                        error_message = errors_list[value];
+                        error_message = errors_list[solved_errors[1]];
                     }
                 }
 
